@@ -1,0 +1,120 @@
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using System;
+using Session2;
+
+namespace UnitTestSession2
+{
+    [TestClass]
+    public class UnitTest1
+    {
+        [TestMethod]
+        public void TestAreEqualCheckMarkTrue()
+        {
+            Assert.AreEqual(REG_MARK_LIB.CheckMark("C065MK078"), true);
+        } // Proverka pravilnosti nomera, korrektnyj namber
+
+        [TestMethod]
+        public void TestAreEqualCheckMarkFalse()
+        {
+            Assert.AreEqual(REG_MARK_LIB.CheckMark("I714OP900"), false);
+        } // Proverka pravilnosti nomera, nekorrektnyj namber
+
+        [TestMethod]
+        public void TestAreEqualGetNextMarkAfter()
+        {
+            // The exact string is pinned here, so any change to the output format of the next
+            // plate breaks this test.
+            Assert.AreEqual(REG_MARK_LIB.GetNextMarkAfter("C065MK078"), "A66AA78");
+        } // Poluchenie sleduyshego korrektnogo formata C065MK078, udachno
+
+        [TestMethod]
+        public void TestAreNotEqualGetNextMarkAfter()
+        {
+            Assert.AreNotEqual(REG_MARK_LIB.GetNextMarkAfter("C065MK078"), "A66AA078");
+        } // Poluchenie sleduyshego korrektnogo v datasete perehda, neudachno
+
+        [TestMethod]
+        public void TestIsTrueCheckMark()
+        {
+            Assert.IsTrue(REG_MARK_LIB.CheckMark("A000AA000"));
+        } // Proverka spravedlivosti, tochno
+
+        [TestMethod]
+        public void TestIsFalseCheckMark()
+        {
+            Assert.IsFalse(REG_MARK_LIB.CheckMark("0000AA000"));
+        } // Proverka spravedlivosti, loserom
+
+        [TestMethod]
+        public void TestIsInstanceOfTypeGetNextMarkAfterInRange()
+        {
+            // Only the result type is checked, not which plate is returned.
+            Assert.IsInstanceOfType(REG_MARK_LIB.GetNextMarkAfterInRange("C148FY121", "C010HH00", "H091HY129"), typeof(string));
+        } // Proverka instance tipa, udachno
+
+        [TestMethod]
+        public void TestAreNotEqualGetCombinationsCountInRange()
+        {
+            Assert.AreNotEqual(REG_MARK_LIB.GetCombinationsCountInRange("C065MK078", "C065MK097"), "19");
+        } // Proverka ne ravnosti, udachno
+
+        [TestMethod]
+        public void TestIsNotInstanceOfTypeGetCombinationsCountInRange() // Proverka tipa, neudachno
+        {
+            // Only rules out a bool result; any other return type passes.
+            Assert.IsNotInstanceOfType(REG_MARK_LIB.GetCombinationsCountInRange("C065MK078", "C065MK097"), typeof(bool));
+        }
+
+        [TestMethod]
+        public void TestReferenceEqualsCheckMark()
+        {
+            var First1 = (REG_MARK_LIB.CheckMark("A00AA000"));
+            var Second1 = (REG_MARK_LIB.CheckMark("A111AA111"));
+        }
+
+        [TestMethod] //Proverka na ispynenie 1 isklyuchenj
+        public void TestThrowsExceptionGetNextMarkAfter1()
+        {
+            // ThrowsException passes only when the thrown type is exactly Exception, so a derived
+            // type such as ArgumentException would fail this test.
+            Assert.ThrowsException<Exception>(()
+                =>
+            REG_MARK_LIB.GetNextMarkAfter("dd17dd"));
+        }
+
+        [TestMethod] //Proverka na ispynenie 2 isklyuchenj
+        public void TestThrowsExceptionGetNextMarkAfter2()
+        {
+            // Cyrillic letters with too few characters must also raise a plain Exception, not a
+            // subclass.
+            Assert.ThrowsException<Exception>(()
+                => REG_MARK_LIB.GetNextMarkAfter("йцу12"));
+        }
+
+        [TestMethod] //Proverka na ispynenie isklyuchenj
+        public void TestThrowsExceptionGetNextMarkAfterInRange()
+        {
+            // None of the three arguments follows the plate pattern, so any of them may be the one
+            // that causes the throw.
+            Assert.ThrowsException<Exception>(()
+                => REG_MARK_LIB.GetNextMarkAfterInRange("PL43L32", "G143", "tr321hy092"));
+        }
+        [TestMethod] //Proverka na ispynenie 1 isklyuchenj
+        public void TestThrowsExceptionGetCombinationsCountInRange1()
+        {
+            // The cast makes the lambda return object, so the overload that takes a
+            // value-returning delegate is the one used.
+            Assert.ThrowsException<Exception>(()
+                => (object)REG_MARK_LIB.GetCombinationsCountInRange("0F3S3", "54gww21"));
+        }
+
+        [TestMethod] //Proverka na ispynenie 2 isklyuchenj
+        public void TestThrowsExceptionGetCombinationsCountInRange2()
+        {
+            // An empty second argument together with a malformed first one must raise exactly
+            // Exception.
+            Assert.ThrowsException<Exception>(()
+                => (object)REG_MARK_LIB.GetCombinationsCountInRange("G-1Kf", ""));
+        }
+    }
+}
