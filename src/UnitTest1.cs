@@ -22,9 +22,7 @@ namespace UnitTestSession2
         [TestMethod]
         public void TestAreEqualGetNextMarkAfter()
         {
-            // The exact string is pinned here, so any change to the output format of the next
-            // plate breaks this test.
-            Assert.AreEqual(REG_MARK_LIB.GetNextMarkAfter("C065MK078"), "A66AA78");
+            Assert.AreEqual(REG_MARK_LIB.GetNextMarkAfter("C065MK078"), "C066MK078");
         } // Poluchenie sleduyshego korrektnogo formata C065MK078, udachno
 
         [TestMethod]
@@ -116,5 +114,29 @@ namespace UnitTestSession2
             Assert.ThrowsException<Exception>(()
                 => (object)REG_MARK_LIB.GetCombinationsCountInRange("G-1Kf", ""));
         }
+
+        [TestMethod]
+        public void TestAreEqualGetNextMarkAfterCarry()
+        {
+            Assert.AreEqual(REG_MARK_LIB.GetNextMarkAfter("A999AA78"), "A000AB78");
+            Assert.AreEqual(REG_MARK_LIB.GetNextMarkAfter("A999XX77"), "B000AA77");
+            Assert.ThrowsException<Exception>(()
+                => REG_MARK_LIB.GetNextMarkAfter("X999XX77"));
+        } // Perenos v bukvy i konec serij
+
+        [TestMethod]
+        public void TestAreEqualGetNextMarkAfterInRange()
+        {
+            Assert.AreEqual(REG_MARK_LIB.GetNextMarkAfterInRange("A005AA77", "A001AA77", "A010AA77"), "A006AA77");
+            Assert.AreEqual(REG_MARK_LIB.GetNextMarkAfterInRange("", "A001AA77", "A010AA77"), "A001AA77");
+            Assert.AreEqual(REG_MARK_LIB.GetNextMarkAfterInRange("A010AA77", "A001AA77", "A010AA77"), "out of stock");
+            Assert.AreEqual(REG_MARK_LIB.GetNextMarkAfterInRange("C148FY121", "C010HH00", "H091HY129"), "out of stock");
+        } // Sleduyshij v diapazone, nachalo i konec
+
+        [TestMethod]
+        public void TestAreEqualGetCombinationsCountInRange()
+        {
+            Assert.AreEqual(REG_MARK_LIB.GetCombinationsCountInRange("A001AB77", "A999AA77"), 3);
+        } // Podschet cherez smenu bukv
     }
 }
