@@ -66,8 +66,8 @@ namespace UnitTestSession2
         [TestMethod]
         public void TestReferenceEqualsCheckMark()
         {
-            var First1 = (REG_MARK_LIB.CheckMark("A00AA000"));
-            var Second1 = (REG_MARK_LIB.CheckMark("A111AA111"));
+            REG_MARK_LIB.CheckMark("A00AA000");
+            REG_MARK_LIB.CheckMark("A111AA111");
         }
 
         [TestMethod] //Proverka na ispynenie 1 isklyuchenj
@@ -100,10 +100,8 @@ namespace UnitTestSession2
         [TestMethod] //Proverka na ispynenie 1 isklyuchenj
         public void TestThrowsExceptionGetCombinationsCountInRange1()
         {
-            // The cast makes the lambda return object, so the overload that takes a
-            // value-returning delegate is the one used.
             Assert.ThrowsException<Exception>(()
-                => (object)REG_MARK_LIB.GetCombinationsCountInRange("0F3S3", "54gww21"));
+                => REG_MARK_LIB.GetCombinationsCountInRange("0F3S3", "54gww21"));
         }
 
         [TestMethod] //Proverka na ispynenie 2 isklyuchenj
@@ -112,7 +110,7 @@ namespace UnitTestSession2
             // An empty second argument together with a malformed first one must raise exactly
             // Exception.
             Assert.ThrowsException<Exception>(()
-                => (object)REG_MARK_LIB.GetCombinationsCountInRange("G-1Kf", ""));
+                => REG_MARK_LIB.GetCombinationsCountInRange("G-1Kf", ""));
         }
 
         [TestMethod]
